@@ -1,0 +1,120 @@
+// The player's commands, as the engine would deliver them: button presses, Inspector edits, time passing,
+// trigger contacts, pointer drags, and a look at the screen.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Komutlar
+{
+    // One frame's step of real time, in seconds.
+    public const float Adim = 0.05f;
+
+    // A fresh start with PlayerPrefs in prefsFile (none: in memory), on the main menu after its first frame.
+    public static void Baslat(string prefsFile)
+    {
+        Player.Start(prefsFile);
+        Sahneler.Kaydet();
+        Player.Load("anamenu");
+        Player.Frame(Adim);
+    }
+
+    public static void Calistir(string satir)
+    {
+        var p = Regex.Matches(satir, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value).ToArray();
+        if (p.Length == 0) return;
+        try
+        {
+            switch (p[0])
+            {
+                case "click" when p.Length >= 4: Tikla(p[1], p[2], p[3], p.Length > 4 ? p[4] : null); break;
+                case "set" when p.Length == 5: Ayarla(p[1], p[2], p[3], p[4]); break;
+                case "wait" when p.Length == 2: Bekle(float.Parse(p[1], CultureInfo.InvariantCulture)); break;
+                case "touch" when p.Length == 3: Temas(p[1], p[2], "OnTriggerEnter"); break;
+                case "leave" when p.Length == 3: Temas(p[1], p[2], "OnTriggerExit"); break;
+                case "drag" when p.Length == 4:
+                    Nesne(p[1]).GetComponent<IDragHandler>().OnDrag(Isaret(p[2], p[3]));
+                    Player.Frame(Adim);
+                    break;
+                case "release" when p.Length == 2:
+                    Nesne(p[1]).GetComponent<IPointerUpHandler>().OnPointerUp(Isaret("0", "0"));
+                    Player.Frame(Adim);
+                    break;
+                case "screen": Ekran(); break;
+                default: Console.WriteLine("unknown command: " + satir); break;
+            }
+        }
+        catch (Bilinmeyen e) { Console.WriteLine(e.Message); }
+        catch (NullReferenceException) when (p[0] == "drag" || p[0] == "release") { Console.WriteLine("no stick on " + p[1]); }
+        catch (FormatException) { Console.WriteLine("bad value in: " + satir); }
+    }
+
+    // Runs frames for the given seconds of real time; game time follows Time.timeScale.
+    public static void Bekle(float saniye)
+    {
+        for (int i = 0, n = Math.Max(1, (int)Math.Round(saniye / Adim)); i < n && !Player.quitRequested; i++) Player.Frame(Adim);
+    }
+
+    class Bilinmeyen : Exception { public Bilinmeyen(string m) : base(m) { } }
+
+    static GameObject Nesne(string ad) => GameObject.Find(ad) ?? throw new Bilinmeyen("unknown object: " + ad);
+
+    static Component Bilesen(string nesne, string bilesen)
+    {
+        var tur = typeof(Player).Assembly.GetTypes().FirstOrDefault(t => t.Name == bilesen && typeof(Component).IsAssignableFrom(t));
+        return (tur == null ? null : Nesne(nesne).GetComponent(tur)) ?? throw new Bilinmeyen("unknown component: " + bilesen + " on " + nesne);
+    }
+
+    static object Deger(string deger, Type tur) => Convert.ChangeType(deger, tur, CultureInfo.InvariantCulture);
+
+    // A button's On Click: calls the public method, then the frame goes on.
+    static void Tikla(string nesne, string bilesen, string metot, string arguman)
+    {
+        var c = Bilesen(nesne, bilesen);
+        var m = c.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+            .FirstOrDefault(x => x.Name == metot && x.GetParameters().Length == (arguman == null ? 0 : 1))
+            ?? throw new Bilinmeyen("unknown method: " + bilesen + "." + metot);
+        m.Invoke(c, arguman == null ? null : new[] { Deger(arguman, m.GetParameters()[0].ParameterType) });
+        Player.Frame(Adim);
+    }
+
+    // What the Inspector does: sets a public field.
+    static void Ayarla(string nesne, string bilesen, string alan, string deger)
+    {
+        var c = Bilesen(nesne, bilesen);
+        var f = c.GetType().GetField(alan, BindingFlags.Public | BindingFlags.Instance);
+        if (f == null || !(f.FieldType.IsPrimitive || f.FieldType == typeof(string))) throw new Bilinmeyen("unknown field: " + bilesen + "." + alan);
+        f.SetValue(c, Deger(deger, f.FieldType));
+    }
+
+    // Trigger contact between two objects, delivered to both, as physics would.
+    static void Temas(string a, string b, string mesaj)
+    {
+        GameObject ga = Nesne(a), gb = Nesne(b);
+        Collider ca = ga.GetComponent<Collider>() ?? throw new Bilinmeyen("no collider on " + a);
+        Collider cb = gb.GetComponent<Collider>() ?? throw new Bilinmeyen("no collider on " + b);
+        ga.SendMessage(mesaj, cb);
+        gb.SendMessage(mesaj, ca);
+        Player.Frame(Adim);
+    }
+
+    static PointerEventData Isaret(string x, string y) => new PointerEventData
+    {
+        position = new Vector2(float.Parse(x, CultureInfo.InvariantCulture), float.Parse(y, CultureInfo.InvariantCulture))
+    };
+
+    // Every active Text, each active Image's sprite and each active Button's state, in scene order.
+    static void Ekran()
+    {
+        foreach (var c in UnityEngine.Object.FindObjectsOfType<Component>())
+        {
+            if (c is Text t) Console.WriteLine(t.name + ": " + t.text.Replace("\n", "\\n"));
+            else if (c is Image i && i.overrideSprite != null) Console.WriteLine(i.name + " [" + i.overrideSprite.name + "]");
+            else if (c is Button b) Console.WriteLine(b.name + " <" + (b.interactable ? "button" : "button, locked") + ">");
+        }
+    }
+}
