@@ -112,8 +112,8 @@ public class kasa_ac : MonoBehaviour
     /// </summary>
     public void butonlar(int buton_noo)
     {
-        // Read on every tab switch, so kasalar and the purchase texts use the language current at
-        // the last switch.
+        // Read on every tab switch and translation, so kasalar and the purchase texts use the
+        // language current at the last of them.
         dil_no = ZPlayerPrefs.GetInt("dil");
         ceviri_yap();
 
@@ -857,6 +857,7 @@ public class kasa_ac : MonoBehaviour
     /// </summary>
     public void ceviri_yap()
     {
+        dil_no = ZPlayerPrefs.GetInt("dil");
 
         for (int i = 0; i < cevir.kasalardaki_yazi.Length; i++)
         {

@@ -204,9 +204,8 @@ public class oyun_bitti : MonoBehaviour {
 
         if(gorev_basarili)
         {
-            // Integer division: fewer than 10 points gives speed 0, so the count stays stuck until
-            // the gap falls under 6 and the one-per-second path takes over.
-            sayac_hiz=kazanilan_puan/10;
+            // Divided as a float, so a total under 10 points still counts up.
+            sayac_hiz=kazanilan_puan/10f;
             if(dil_no==0)
             {
                 aciklama.text="CONGRATULATIONS SUCCESSFUL! RETURN TO THE MAIN MENU FOR THE NEXT TASK!";

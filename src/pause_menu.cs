@@ -52,7 +52,7 @@ public class pause_menu : MonoBehaviour
         {
             pause_panel.SetActive(false);
             Time.timeScale = 1;
-            hud_obje.SetActive(false);
+            hud_obje.SetActive(true);
         }
     }
     /// <summary>
