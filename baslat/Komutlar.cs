@@ -37,11 +37,11 @@ public static class Komutlar
                 case "touch" when p.Length == 3: Temas(p[1], p[2], "OnTriggerEnter"); break;
                 case "leave" when p.Length == 3: Temas(p[1], p[2], "OnTriggerExit"); break;
                 case "drag" when p.Length == 4:
-                    Nesne(p[1]).GetComponent<IDragHandler>().OnDrag(Isaret(p[2], p[3]));
+                    Isaretci<IDragHandler>(p[1]).OnDrag(Isaret(p[2], p[3]));
                     Player.Frame(Adim);
                     break;
                 case "release" when p.Length == 2:
-                    Nesne(p[1]).GetComponent<IPointerUpHandler>().OnPointerUp(Isaret("0", "0"));
+                    Isaretci<IPointerUpHandler>(p[1]).OnPointerUp(Isaret("0", "0"));
                     Player.Frame(Adim);
                     break;
                 case "screen": Ekran(); break;
@@ -49,7 +49,7 @@ public static class Komutlar
             }
         }
         catch (Bilinmeyen e) { Console.WriteLine(e.Message); }
-        catch (NullReferenceException) when (p[0] == "drag" || p[0] == "release") { Console.WriteLine("no stick on " + p[1]); }
+        catch (TargetInvocationException e) { Player.LogException(e.InnerException); }
         catch (FormatException) { Console.WriteLine("bad value in: " + satir); }
     }
 
@@ -65,8 +65,9 @@ public static class Komutlar
 
     static Component Bilesen(string nesne, string bilesen)
     {
+        var go = Nesne(nesne);
         var tur = typeof(Player).Assembly.GetTypes().FirstOrDefault(t => t.Name == bilesen && typeof(Component).IsAssignableFrom(t));
-        return (tur == null ? null : Nesne(nesne).GetComponent(tur)) ?? throw new Bilinmeyen("unknown component: " + bilesen + " on " + nesne);
+        return (tur == null ? null : go.GetComponent(tur)) ?? throw new Bilinmeyen("unknown component: " + bilesen + " on " + nesne);
     }
 
     static object Deger(string deger, Type tur) => Convert.ChangeType(deger, tur, CultureInfo.InvariantCulture);
@@ -101,6 +102,8 @@ public static class Komutlar
         gb.SendMessage(mesaj, ca);
         Player.Frame(Adim);
     }
+
+    static T Isaretci<T>(string nesne) => Nesne(nesne).GetComponent<T>() ?? throw new Bilinmeyen("no " + typeof(T).Name + " on " + nesne);
 
     static PointerEventData Isaret(string x, string y) => new PointerEventData
     {

@@ -136,11 +136,18 @@ namespace UnityEngine
                     .FirstOrDefault(x => x.Name == message && x.GetParameters().Length == args.Length
                         && x.GetParameters().Zip(args, (p, a) => p.ParameterType.IsInstanceOfType(a)).All(ok => ok));
                 if (m == null) continue;
-                var result = m.Invoke(c, args);
-                if (result is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine);
+                try
+                {
+                    var result = m.Invoke(c, args);
+                    if (result is IEnumerator routine && c is MonoBehaviour mb) StartCoroutine(mb, routine);
+                }
+                catch (TargetInvocationException e) { LogException(e.InnerException); }
                 return;
             }
         }
+
+        // As Unity does, a script's exception is logged and the frame goes on.
+        public static void LogException(Exception e) => Console.WriteLine("exception: " + e.GetType().Name + ": " + e.Message);
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
