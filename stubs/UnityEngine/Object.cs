@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (which can't run here): objects, components and their lifecycle.
 // Only the members that the game's scripts and the start program use.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
