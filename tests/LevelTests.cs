@@ -18,7 +18,7 @@ public class LevelTests : OyunTesti
     [Fact]
     public void The_level_starts_with_its_canvas_and_every_part_found()
     {
-        Assert.Equal("RCCCanvas(Clone)", GameObject.Find("RCCCanvas(Clone)").name);
+        Assert.Equal("fire hose", Depo.su_objesi.name);
         Assert.True(Acik("sehir(Clone)"));
         Assert.Same(GameObject.Find("joystick").GetComponent<joystick>(), Bul<noozle_kontrol>("noozle").Joystick);
         Assert.Equal("Time : 99", Yazi("sure_yaz"));
