@@ -53,9 +53,8 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public float pitch = 1;
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
+        public void Play() { }
+        public void Stop() { }
         public void PlayOneShot(AudioClip clip, float volumeScale = 1) { }
     }
 
@@ -67,7 +66,7 @@ namespace UnityEngine
 
     public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
-    // Moved by the start program's physics each frame: velocity, and gravity when useGravity is set.
+    // Moved by the player loop's physics each frame: velocity, and gravity when useGravity is set.
     public class Rigidbody : Component
     {
         public Vector3 velocity;
