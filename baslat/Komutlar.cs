@@ -1,5 +1,5 @@
 // The player's commands, as the engine would deliver them: button presses, Inspector edits, time passing,
-// trigger contacts, pointer drags, and a look at the screen.
+// trigger contacts, pointer drags, and a look at the screen or at one object of the world.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -45,12 +45,15 @@ public static class Komutlar
                     Player.Frame(Adim);
                     break;
                 case "screen": Ekran(); break;
+                case "look" when p.Length == 2: Bak(p[1]); break;
                 default: Console.WriteLine("unknown command: " + satir); break;
             }
         }
         catch (Bilinmeyen e) { Console.WriteLine(e.Message); }
         catch (TargetInvocationException e) { Player.LogException(e.InnerException); }
         catch (FormatException) { Console.WriteLine("bad value in: " + satir); }
+        // Unity draws a newly loaded scene only after its first frame.
+        if (Player.sceneUnstarted && !Player.quitRequested) Player.Frame(Adim);
     }
 
     // Runs frames for the given seconds of real time; game time follows Time.timeScale.
@@ -119,5 +122,17 @@ public static class Komutlar
             else if (c is Image i && i.overrideSprite != null) Console.WriteLine(i.name + " [" + i.overrideSprite.name + "]");
             else if (c is Button b) Console.WriteLine(b.name + " <" + (b.interactable ? "button" : "button, locked") + ">");
         }
+    }
+
+    // What the camera shows of one object: place, turn, animation, motion and disabled behaviours.
+    static void Bak(string ad)
+    {
+        var go = Nesne(ad);
+        static string Uc(Vector3 v) => string.Format(CultureInfo.InvariantCulture, "{0:0.00}, {1:0.00}, {2:0.00}", v.x, v.y, v.z);
+        var satir = ad + ": position " + Uc(go.transform.position) + "; rotation " + Uc(go.transform.eulerAngles);
+        if (go.GetComponent<Animator>()?.playing is string durum) satir += "; playing " + durum;
+        if (go.GetComponent<Rigidbody>() is Rigidbody r) satir += "; velocity " + Uc(r.velocity) + (r.useGravity ? "; gravity" : "");
+        foreach (var b in go.components.OfType<Behaviour>().Where(b => !b.enabled)) satir += "; disabled " + b.GetType().Name;
+        Console.WriteLine(satir);
     }
 }

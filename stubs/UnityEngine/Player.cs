@@ -20,6 +20,9 @@ namespace UnityEngine
 
         public static bool quitRequested { get; internal set; }
 
+        // A scene was loaded and its first frame (Start, Update) has not run yet.
+        public static bool sceneUnstarted { get; private set; }
+
         // A fresh start of the game: no scene, time running, PlayerPrefs kept in prefsFile (none: in memory only),
         // then the game's [RuntimeInitializeOnLoadMethod] methods run, as Unity runs them at start.
         public static void Start(string prefsFile)
@@ -50,6 +53,7 @@ namespace UnityEngine
             if (!scenes.TryGetValue(name, out var build)) { Debug.Log("Scene '" + name + "' is not in the build"); return; }
             Unload();
             Application.loadedLevelName = name;
+            sceneUnstarted = true;
             loading = true;
             try { build(); }
             finally { loading = false; }
@@ -62,6 +66,7 @@ namespace UnityEngine
         public static void Frame(float dt)
         {
             frame++;
+            sceneUnstarted = false;
             Time.deltaTime = dt * Time.timeScale;
             foreach (var b in Behaviours().Where(b => !b.started).ToList())
                 if (Live(b)) { b.started = true; Send(b, "Start"); }
