@@ -18,11 +18,10 @@ public static class Sahneler
         }
     }
 
-    static GameObject Obje(string ad, GameObject ust = null, bool aktif = true)
+    static GameObject Obje(string ad, GameObject ust = null)
     {
         var go = new GameObject(ad);
         if (ust != null) go.transform.parent = ust.transform;
-        if (!aktif) go.SetActive(false);
         return go;
     }
 

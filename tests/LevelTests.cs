@@ -203,7 +203,6 @@ public class LevelTests : OyunTesti
     {
         K(Kod + "oyun_bitti_tetik oyunu_bitir false");
         K(Kanvas + "oyun_bitti yeniden_bt");
-        K("wait 0.1");
         Assert.Equal(8, EnergySuiteManager.GetAmount(TimeValue.Life));
         Assert.Equal("Time : 99", Yazi("sure_yaz"));
         EnergySuiteManager.Use(TimeValue.Life, 8);

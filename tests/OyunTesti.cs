@@ -47,7 +47,6 @@ public abstract class OyunTesti : IDisposable
     {
         ZPlayerPrefs.SetInt("bolum" + n, 1);
         K("click \"Kod Obje\" bolum_manager sahne_ac bolum" + n);
-        K("wait 0.1");
     }
 
     // Seeds Random so that its next Range(min, max) gives deger.
