@@ -84,8 +84,9 @@ namespace EnergySuite
             long units = (DateTime.Now - since).Ticks / v.Interval.Ticks;
             if (units <= 0) return amount;
             PlayerPrefs.SetString(Key(v.Type, "since"), (since + TimeSpan.FromTicks(v.Interval.Ticks * units)).Ticks.ToString(CultureInfo.InvariantCulture));
-            Set(v, (int)Math.Min(v.MaxAmount, amount + units));
-            return Stored(v);
+            amount = (int)Math.Min(v.MaxAmount, amount + units);
+            Set(v, amount);
+            return amount;
         }
 
         static void Set(TimeBasedValue v, int amount)
