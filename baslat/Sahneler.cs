@@ -195,7 +195,7 @@ public static class Sahneler
         atan.tas = Obje("tas", atan.gameObject);
         atan.tas.transform.position = new Vector3(0, 1.5f, 15);
         atan.tas.AddComponent<Rigidbody>().useGravity = false;
-        atan.tas.AddComponent<tas_firlama>().power = 10;
+        atan.tas.AddComponent<tas_firlama>().power = 1000;
 
         var reklam = Obje("Reklam Obje");
         reklam.AddComponent<tamekran>();

@@ -83,6 +83,12 @@ public class karakter_animasyon : MonoBehaviour {
 		kosma=false;
 		yerden_kalkma=false;
 		idle=false;
+		// A throw cut short hides its stone, and the next throw starts its cycle anew.
+		if(tas!=null)
+		{
+			tas.SetActive(false);
+		}
+		tas_sayac=0;
 	}
 	public int can=3;
 	public bool kosma;

@@ -190,8 +190,8 @@ public class kasa_ac : MonoBehaviour
         }
     }
     /// <summary>
-    /// Remembered from kasalar for satin_al_butonu and the prize roll. kasa_fiyat stays 0 until a
-    /// box is picked, and a purchase at 0 always passes the points check.
+    /// Remembered from kasalar for satin_al_butonu, which hands kasa_noo to the prize roll. kasa_fiyat
+    /// stays 0 until a box is picked, and a purchase at 0 always passes the points check.
     /// </summary>
     int kasa_noo, kasa_fiyat;
     
@@ -313,7 +313,7 @@ public class kasa_ac : MonoBehaviour
             // roll again for the same kasa_noo.
             ZPlayerPrefs.SetInt("puan", (toplam_puan - kasa_fiyat));
             kazanilan_item_panel.SetActive(true);
-            StartCoroutine(satin_alma_islemi(3));
+            StartCoroutine(satin_alma_islemi(3, kasa_noo));
             internet_yok_uyari.gameObject.SetActive(false);
         }
         else
@@ -355,10 +355,11 @@ public class kasa_ac : MonoBehaviour
         puan_satin_al_panel.SetActive(false);
     }
     /// <summary>
-    /// Waits, then rolls once and grants one prize for the current kasa_noo. The bands are
-    /// cumulative thresholds on one roll of 1 to 100, tested from the smallest up.
+    /// Waits, then rolls once and grants one prize for the box that was paid for, even if another
+    /// box's details open during the delay. The bands are cumulative thresholds on one roll of 1 to
+    /// 100, tested from the smallest up.
     /// </summary>
-    IEnumerator satin_alma_islemi(float saniye)
+    IEnumerator satin_alma_islemi(float saniye, int kasa_noo)
     {
         yield return new WaitForSeconds(saniye);
         // Random.Range with int arguments excludes the upper bound, so this gives 1 to 100, 100

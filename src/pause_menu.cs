@@ -186,13 +186,14 @@ public class pause_menu : MonoBehaviour
     }
     public void evet_bt()
     {
-        // Restore time before loading or quitting, otherwise the next scene would start frozen.
-        Time.timeScale = 1;
+        // Time is restored just before a load or quit, otherwise the next scene would start frozen.
         if (yeniden_oyna_basildi)
         {
-            // With zero energy the panel stays open with a warning and no scene loads.
+            // With zero energy the panel stays open with a warning, no scene loads and time stays
+            // as it is, so the paused game stays paused.
             if(EnergySuiteManager.GetAmount(TimeValue.Life) != 0)
             {
+                Time.timeScale = 1;
                 // The energy is spent in the same frame the load starts.
                 sc.LoadLevel(Application.loadedLevelName);
                 EnergySuiteManager.Use(TimeValue.Life, 1);
@@ -215,10 +216,12 @@ public class pause_menu : MonoBehaviour
         }
         if (anamenu_basildi)
         {
+            Time.timeScale = 1;
             sc.LoadLevel("anamenu");
         }
         if (cikis_basildi)
         {
+            Time.timeScale = 1;
             Application.Quit();
         }
     }

@@ -22,7 +22,7 @@ public class tas_firlama : MonoBehaviour
             // Cleared at once so the force is applied on one frame only.
             tas_at = false;
             // Acceleration mode ignores mass.
-            GetComponent<Rigidbody>().AddForce(transform.forward * 1000, ForceMode.Acceleration);
+            GetComponent<Rigidbody>().AddForce(transform.forward * power, ForceMode.Acceleration);
             GetComponent<Rigidbody>().useGravity = true;
         }
     }

@@ -256,6 +256,9 @@ public class LevelTests : OyunTesti
         Assert.Equal("INSUFFICIENT ENERGY.!", Yazi("evet_hayir_text"));
         K("wait 1");
         Assert.Equal("Time : 98", Yazi("sure_yaz"));
+        K(Kanvas + "pause_menu pause_ac_kapa");
+        K(Kanvas + "pause_menu evet_bt");
+        Assert.Equal(0, Time.timeScale);
     }
 
     [Fact]

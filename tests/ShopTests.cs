@@ -40,6 +40,7 @@ public class ShopTests : OyunTesti
         Assert.Equal("1000 POINT", Bul<kasa_ac>("Kod Obje").detay_kasa_fiyati.text);
         Zar(1, 101, 100);
         K(Kod + "kasa_ac satin_al_butonu");
+        K(Kod + "kasa_ac kasalar 4");
         Assert.Equal(200, ZPlayerPrefs.GetInt("puan"));
         K("wait 3.1");
         Assert.Equal(700, ZPlayerPrefs.GetInt("puan"));
