@@ -38,7 +38,7 @@ public class bolum_manager : MonoBehaviour
     /// Tracks whether the exit panel is showing. It starts false, matching the hidden panel set in
     /// Start. If the panel is shown by other means, this flag and the panel can get out of step.
     /// </summary>
-    private bool satis_acik;
+    private bool cikis_acik;
 
     public panellerr panel;
 
@@ -105,9 +105,9 @@ public class bolum_manager : MonoBehaviour
     /// </summary>
     public void cikis_ac_kapa()
     {
-        satis_acik = !satis_acik;
+        cikis_acik = !cikis_acik;
 
-        if(satis_acik)
+        if(cikis_acik)
         {
             cikis_panel.SetActive(true);
         }

@@ -54,10 +54,10 @@ public class gunluk_bonus : MonoBehaviour {
 
 		int dil = ZPlayerPrefs.GetInt ("dil");
 
-		// The upper bound is exclusive, so a runs from 1 to 7, each case equally likely.
-		int a = Random.Range (1, 8);
+		// The upper bound is exclusive, so rastgele_sayi runs from 1 to 7, each case equally likely.
+		int rastgele_sayi = Random.Range (1, 8);
 
-		if (a == 1)
+		if (rastgele_sayi == 1)
 		{
 			// Languages 0, 1 and 2 get a message; any other value leaves the previous text while
 			// the reward is still given.
@@ -76,7 +76,7 @@ public class gunluk_bonus : MonoBehaviour {
 			ZPlayerPrefs.SetInt ("puan", (ZPlayerPrefs.GetInt ("puan") + 250));
 		}
 
-		if (a == 2)
+		if (rastgele_sayi == 2)
 		{
 			if (dil == 0)
 			{
@@ -93,7 +93,7 @@ public class gunluk_bonus : MonoBehaviour {
 			ZPlayerPrefs.SetInt ("puan", (ZPlayerPrefs.GetInt ("puan") + 500));
 		}
 
-		if (a == 3)
+		if (rastgele_sayi == 3)
 		{
 			if (dil == 0)
 			{
@@ -110,7 +110,7 @@ public class gunluk_bonus : MonoBehaviour {
 			ZPlayerPrefs.SetInt ("puan", (ZPlayerPrefs.GetInt ("puan") + 750));
 		}
 
-		if (a == 4)
+		if (rastgele_sayi == 4)
 		{
 			if (dil == 0)
 			{
@@ -129,7 +129,7 @@ public class gunluk_bonus : MonoBehaviour {
 			els.genislet (1);
 		}
 
-		if (a == 5)
+		if (rastgele_sayi == 5)
 		{
 			if (dil == 0)
 			{
@@ -147,7 +147,7 @@ public class gunluk_bonus : MonoBehaviour {
 			els.genislet (2);
 		}
 
-		if (a == 6)
+		if (rastgele_sayi == 6)
 		{
 			if (dil == 0)
 			{
@@ -165,7 +165,7 @@ public class gunluk_bonus : MonoBehaviour {
 			els.genislet (3);
 		}
 
-		if (a == 7)
+		if (rastgele_sayi == 7)
 		{
 			if (dil == 0)
 			{
