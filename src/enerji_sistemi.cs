@@ -59,13 +59,13 @@ public class enerji_sistemi : MonoBehaviour {
 	}
 	
 	void OnEnable() {
-		EnergySuiteManager.OnAmountChanged += new Action<int, TimeBasedValue>(OnAmountChanged);
-		EnergySuiteManager.OnTimeLeftChanged += new Action<TimeSpan, TimeBasedValue>(OnTimeLeftChanged);
+		EnergySuiteManager.OnAmountChanged += OnAmountChanged;
+		EnergySuiteManager.OnTimeLeftChanged += OnTimeLeftChanged;
 	}
 	
 	void OnDisable() {
-		EnergySuiteManager.OnAmountChanged -= new Action<int, TimeBasedValue>(OnAmountChanged);
-		EnergySuiteManager.OnTimeLeftChanged -= new Action<TimeSpan, TimeBasedValue>(OnTimeLeftChanged);
+		EnergySuiteManager.OnAmountChanged -= OnAmountChanged;
+		EnergySuiteManager.OnTimeLeftChanged -= OnTimeLeftChanged;
 	}
 
 	void Update ()

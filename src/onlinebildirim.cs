@@ -6,10 +6,8 @@ public class onlinebildirim : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-        var notificationOpenedDelegate = (OneSignal.NotificationOpened)(HandleNotificationOpened);
-
        OneSignal.StartInit("YOUR_ONESIGNAL_APP_ID")
-      .HandleNotificationOpened(notificationOpenedDelegate)
+      .HandleNotificationOpened(HandleNotificationOpened)
       .EndInit();
 
         // Show incoming notifications as regular system notifications even while the game is open

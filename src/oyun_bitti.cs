@@ -96,7 +96,7 @@ public class oyun_bitti : MonoBehaviour {
             }
             else
             {
-                Debug.Log(((int)puan_sayac).ToString()+string.Empty);
+                Debug.Log(((int)puan_sayac).ToString());
                 calisti=false;
                 audio.Stop();
                 audio.PlayOneShot(tamamlandi,1);
@@ -222,7 +222,7 @@ public class oyun_bitti : MonoBehaviour {
 
             audio.Play();
             // Pitch rises with sayac_hiz, e.g. 100 points gives speed 10 and pitch 11.
-            audio.pitch=1+((1)*sayac_hiz);
+            audio.pitch=1+sayac_hiz;
 
             // Buttons stay locked until the tally finishes, so the point total is saved before
             // leaving.

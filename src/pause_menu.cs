@@ -82,15 +82,15 @@ public class pause_menu : MonoBehaviour
 
                 if (dil_no == 0)
                 {
-                    enerji_yaz.text = "Energy : " + _amountString.ToString();
+                    enerji_yaz.text = "Energy : " + _amountString;
                 }
                 else if (dil_no == 1)
                 {
-                    enerji_yaz.text = "Enerji : " + _amountString.ToString();
+                    enerji_yaz.text = "Enerji : " + _amountString;
                 }
                 else if (dil_no == 2)
                 {
-                    enerji_yaz.text = "能源 : " + _amountString.ToString();
+                    enerji_yaz.text = "能源 : " + _amountString;
                 }
                
                 break;
