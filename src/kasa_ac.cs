@@ -112,9 +112,8 @@ public class kasa_ac : MonoBehaviour
     /// </summary>
     public void butonlar(int buton_noo)
     {
-        // Read on every tab switch and translation, so kasalar and the purchase texts use the
-        // language current at the last of them.
-        dil_no = ZPlayerPrefs.GetInt("dil");
+        // ceviri_yap reads the language on every tab switch and translation, so kasalar and the
+        // purchase texts use the language current at the last of them.
         ceviri_yap();
 
         if (buton_noo == 0)
